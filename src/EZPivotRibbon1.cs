@@ -191,6 +191,18 @@ namespace EZPivot
             ApplyGlobalEventHandlers();
         }
 
+        /// <summary>
+        /// Makes the ribbon follow Excel: activating a workbook or a sheet refreshes it, and
+        /// closing a workbook passes through BeforeBookClose.
+        /// </summary>
+        private void ApplyGlobalEventHandlers()
+        {
+            Excel.Application XL = Globals.ThisAddIn.Application;
+            XL.WorkbookActivate += new AppEvents_WorkbookActivateEventHandler(WorkbookActivate);
+            XL.SheetActivate += new AppEvents_SheetActivateEventHandler(BookChange);
+            XL.WorkbookBeforeClose += new AppEvents_WorkbookBeforeCloseEventHandler(BeforeBookClose);
+        }
+
 
         void SheetChange1()
         {
