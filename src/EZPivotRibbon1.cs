@@ -297,7 +297,7 @@ namespace EZPivot
             }
 
 
-            checkBox4.Label = RegistryUtils.ReadRegKey("Row4Name");
+            checkBox4.Label = RegistryUtils.ReadRegKey("Row3Name");
             if (checkBox4.Label != "")
             {
                 checkBox4.Visible = true;
@@ -1224,7 +1224,7 @@ namespace EZPivot
              Object missing = System.Type.Missing; 
         if (PageSetup.Checked == true)
         {
-            RegistryUtils.WriteRegKey("SetPageSetUp", "1");
+            RegistryUtils.WriteRegKey("SetPageSetup", "1");
         }
         else
         {
