@@ -5,11 +5,12 @@
  */
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
-using Microsoft.Win32;
 using Excel = Microsoft.Office.Interop.Excel;
 
+using Microsoft.Office.Tools.Ribbon;
 using EZPivot;
 using EZPivotUtil;
 using Xunit;
@@ -100,6 +101,37 @@ namespace EZPivot.Tests
             return chart;
         }
 
+        /// <summary>
+        /// Makes active a new sheet of the kind named: "data", "pivot" (a pivot table without IPivot),
+        /// "addin" (an add-in pivot), "embed" (an add-in pivot with one embedded chart) or "chart"
+        /// (a chart sheet resting on a pivot table).
+        /// </summary>
+        public object Sheet(string kind)
+        {
+            if (kind == "chart")
+            {
+                return PivotChartSheet();
+            }
+            Excel.Worksheet ws = kind == "data" ? DataSheet() : PivotSheet(kind != "pivot");
+            if (kind == "embed")
+            {
+                EmbedChart(ws);
+                ws.Activate();
+            }
+            return ws;
+        }
+
+        public static void EmbedChart(Excel.Worksheet ws)
+        {
+            ((Excel.ChartObjects)ws.ChartObjects()).Add(0, 0, 100, 100);
+        }
+
+        public RibbonControl Control(string name)
+        {
+            FieldInfo field = typeof(EZPIvotRibbon1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
+            return (RibbonControl)field.GetValue(Ribbon);
+        }
+
         public string LastMacro
         {
             get { return Excel.MacrosRun.LastOrDefault(); }
@@ -114,7 +146,7 @@ namespace EZPivot.Tests
         /// Clicks the control while a timer closes any message box that the click opens; returns
         /// the texts of the boxes that it closed.
         /// </summary>
-        public static string Click(Microsoft.Office.Tools.Ribbon.RibbonControl control)
+        public static string Click(RibbonControl control)
         {
             string closed = "";
             using (Timer timer = new Timer { Interval = 200 })
