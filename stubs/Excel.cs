@@ -513,7 +513,7 @@ namespace Microsoft.Office.Interop.Excel
         {
             string text = (string)Name;
             names.RemoveAll(n => string.Equals(n.Name, text, StringComparison.OrdinalIgnoreCase));
-            var added = new DefinedName { Name = text, RefersTo = RefersTo, Visible = !false.Equals(Visible) };
+            var added = new DefinedName { Name = text, RefersTo = RefersTo };
             names.Add(added);
             return added;
         }
@@ -534,13 +534,11 @@ namespace Microsoft.Office.Interop.Excel
     {
         string Name { get; set; }
         object RefersTo { get; set; }
-        bool Visible { get; set; }
     }
 
     internal class DefinedName : Name
     {
         public string Name { get; set; }
         public object RefersTo { get; set; }
-        public bool Visible { get; set; }
     }
 }

@@ -113,7 +113,7 @@ namespace EZPivotUtil
 
         /// <summary>
         /// Adds the sheet-level name on the active worksheet, replacing one of the same name; flag
-        /// is the name's Visible.
+        /// is the Visible of the name.
         /// </summary>
         public static void AddSheetName(string name, string value, bool flag)
         {
