@@ -274,11 +274,6 @@ namespace Microsoft.Office.Interop.Excel
             get { return book.sheets.Where(s => kind.IsInstanceOfType(s)).ToList(); }
         }
 
-        public int Count
-        {
-            get { return Items.Count; }
-        }
-
         /// <summary>By name, or by position from 1; throws as Excel does when there is none.</summary>
         public object this[object Index]
         {
@@ -358,7 +353,6 @@ namespace Microsoft.Office.Interop.Excel
             object TableDestination = null, object TableName = null)
         {
             PivotTable table = new PivotTable();
-            table.Name = (TableName as string) ?? "PivotTable" + (pivotTables.Count + 1);
             table.TableRange1 = (TableDestination as Range) ?? Cells[1, 1];
             pivotTables.Add(table);
             return table;
@@ -435,23 +429,16 @@ namespace Microsoft.Office.Interop.Excel
         {
             PivotTable table = ((PivotTables)Source.Worksheet.PivotTables()).Cast<PivotTable>()
                 .FirstOrDefault(p => p.TableRange1.Row == Source.Row && p.TableRange1.Column == Source.Column);
-            PivotLayout = table == null ? null : new PivotLayout(table);
+            PivotLayout = table == null ? null : new PivotLayout();
         }
     }
 
     public class PivotLayout
     {
-        internal PivotLayout(PivotTable table)
-        {
-            PivotTable = table;
-        }
-
-        public PivotTable PivotTable { get; private set; }
     }
 
     public class PivotTable
     {
-        public string Name { get; set; }
         public Range TableRange1 { get; internal set; }
     }
 
