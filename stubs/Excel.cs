@@ -24,11 +24,6 @@ namespace Microsoft.Office.Interop.Excel
         xlCellTypeLastCell = 11
     }
 
-    public enum XlPivotTableSourceType
-    {
-        xlDatabase = 1
-    }
-
     public class Application
     {
         public Application()
@@ -487,11 +482,6 @@ namespace Microsoft.Office.Interop.Excel
     public class Names
     {
         private readonly List<DefinedName> names = new List<DefinedName>();
-
-        public int Count
-        {
-            get { return names.Count; }
-        }
 
         /// <summary>Adds a name, or replaces the one of the same name.</summary>
         public Name Add(object Name = null, object RefersTo = null, object Visible = null, object MacroType = null,

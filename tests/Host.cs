@@ -1,9 +1,11 @@
 /*
- * Does Excel's part for the tests, as the example does: resets the add-in's registry keys, records
- * Installfolder and StartUpExcel as the installer would, creates the Excel stand-in, loads the
- * add-in through ThisAddIn and raises Load on the ribbon that it creates.
+ * Does Excel's part for the tests, as the example does: resets the add-in's registry keys (in a
+ * registry of the tests' own), records Installfolder and StartUpExcel as the installer would,
+ * creates the Excel stand-in, loads the add-in through ThisAddIn and raises Load on the ribbon that
+ * it creates.
  */
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -23,6 +25,15 @@ namespace EZPivot.Tests
     {
         /// <summary>The test's output folder, which holds the stand-in EZPivot1.xla.</summary>
         public static readonly string Folder = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
+
+        /// <summary>
+        /// Keeps the tests' registry values to themselves: Mono keeps HKEY_LOCAL_MACHINE below
+        /// MONO_REGISTRY_PATH, read at the first use of the registry, so the tests get a folder of their own.
+        /// </summary>
+        static Host()
+        {
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Folder, "registry"));
+        }
 
         public readonly Excel.Application Excel = new Excel.Application();
         public EZPIvotRibbon1 Ribbon;
