@@ -62,16 +62,17 @@ namespace Example
             {
                 foreach (object sheet in wb.Sheets)
                 {
-                    Excel.Worksheet ws = sheet as Excel.Worksheet;
-                    Excel.Chart chart = sheet as Excel.Chart;
-                    if (ws != null && ws.Name == name)
+                    if (SheetName(sheet) == name)
                     {
-                        ws.Activate();
-                        return;
-                    }
-                    if (chart != null && chart.Name == name)
-                    {
-                        chart.Activate();
+                        Excel.Worksheet ws = sheet as Excel.Worksheet;
+                        if (ws != null)
+                        {
+                            ws.Activate();
+                        }
+                        else
+                        {
+                            ((Excel.Chart)sheet).Activate();
+                        }
                         return;
                     }
                 }
