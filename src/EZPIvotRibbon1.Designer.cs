@@ -221,7 +221,7 @@ namespace EZPivot
             this.RestoreChart.Label = "Restore PivotChart Default";
             this.RestoreChart.Name = "RestoreChart";
             this.RestoreChart.ShowImage = true;
-            this.RestoreChart.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.button3_Click);
+            this.RestoreChart.Click += new System.EventHandler<Microsoft.Office.Tools.Ribbon.RibbonControlEventArgs>(this.RestoreChart_Click);
             // 
             // separator4
             // 

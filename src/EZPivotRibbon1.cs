@@ -199,7 +199,7 @@ namespace EZPivot
         {
             Excel.Application XL = Globals.ThisAddIn.Application;
             XL.WorkbookActivate += new AppEvents_WorkbookActivateEventHandler(WorkbookActivate);
-            XL.SheetActivate += new AppEvents_SheetActivateEventHandler(BookChange);
+            XL.SheetActivate += new AppEvents_SheetActivateEventHandler(SheetActivate);
             XL.WorkbookBeforeClose += new AppEvents_WorkbookBeforeCloseEventHandler(BeforeBookClose);
         }
 
@@ -567,7 +567,7 @@ namespace EZPivot
         /// <summary>
         /// Sheet-level counterpart of WorkbookActivate, with the same full refresh.
         /// </summary>
-        private void BookChange (object ws)
+        private void SheetActivate (object ws)
         {
           SheetChange(ws);
           return ;
@@ -725,10 +725,9 @@ namespace EZPivot
         }
 
         /// <summary>
-        /// Wired to the RestoreChart button in the designer even though the method is named
-        /// button3_Click; it runs EZPivotRestore.
+        /// Runs EZPivotRestore for the RestoreChart button.
         /// </summary>
-        private void button3_Click(object sender, RibbonControlEventArgs e)
+        private void RestoreChart_Click(object sender, RibbonControlEventArgs e)
         {
            Excel.Application XL = Globals.ThisAddIn.Application;
               Object missing = System.Type.Missing; 
