@@ -80,9 +80,9 @@ namespace EZPivot
         /// </summary>
         private void MsgUninstall()
         {
-            String macroName = "To uninstall the Microsoft Excel EZ-Pivot Ribbon\n\n";
-            macroName += "Use Start >> Control Panel >> Uninstall a Program ";
-            MessageBox.Show(macroName,"EZ-Pivot Add-in has already been uninstalled");
+            String message = "To uninstall the Microsoft Excel EZ-Pivot Ribbon\n\n";
+            message += "Use Start >> Control Panel >> Uninstall a Program ";
+            MessageBox.Show(message,"EZ-Pivot Add-in has already been uninstalled");
             return;
         }
 
@@ -113,7 +113,7 @@ namespace EZPivot
             XL.ScreenUpdating = true;
             // The workbook path is the StartUpExcel registry value, a backslash, XLA and the .xla
             // extension; for example, a folder D and XLA EZPivot1 give D\EZPivot1.xla.
-            string path = RegistryUtils.ReadRegKy("", "StartUpExcel");
+            string path = RegistryUtils.ReadRegKey("", "StartUpExcel");
             string path1 = path +  "\\" + XLA + ".xla";
             if (XLstatus == 0)
             {
@@ -147,22 +147,22 @@ namespace EZPivot
          {
 
         // check read registry key.
-            string root = RegistryUtils.ReadRegKey("NoCommandBars");
+            string sval = RegistryUtils.ReadRegKey("NoCommandBars");
             // NoCommandBars is inverted: the stored value "0" means the Display On Add-Ins Ribbon
             // box is ticked.
-            if (root == "0")
+            if (sval == "0")
             {
                 DisplayAddIn.Checked = true; 
             }
-            root = RegistryUtils.ReadRegKey("SetPageSetup");
-            if (root == "1")
+            sval = RegistryUtils.ReadRegKey("SetPageSetup");
+            if (sval == "1")
             {
                 PageSetup.Checked = true;
             }
-            root = RegistryUtils.ReadRegKey("Status"); 
+            sval = RegistryUtils.ReadRegKey("Status"); 
             // Shows the stored Status value after the prefix, exactly as stored; SheetChange later
             // rewrites the label from the same value.
-            Status.Label = "EZ-Pivot: " + root ;
+            Status.Label = "EZ-Pivot: " + sval ;
             if (RegistryUtils.ReadRegKey("IsShortName") == "1")
             {
                 ShortNames.Checked = true;
@@ -435,7 +435,7 @@ namespace EZPivot
         Status.Label = "EZ-Pivot: " + sval ;
         // EZFormatDrill is enabled only when an Installfolder is recorded under EZFormat, which
         // overrides whatever SetButtons just applied.
-        if (RegistryUtils.ReadRegKy("EZFormat", "Installfolder") != "")
+        if (RegistryUtils.ReadRegKey("EZFormat", "Installfolder") != "")
         {
             EZFormatDrill.Enabled = true;
         }
@@ -1754,11 +1754,11 @@ namespace EZPivot
              Object missing = System.Type.Missing;
             Excel.Worksheet wsCopy = XL.ActiveSheet as Excel.Worksheet ;
    
-            string field = "PivotSetValue";
+            string macro = "PivotSetValue";
 
             if (val == "6")
             {
-                field = "PivotSetColValue";
+                macro = "PivotSetColValue";
             }
             // Both names get the same val before the run; PivotValSet is written once more at the
             // end.
@@ -1768,7 +1768,7 @@ namespace EZPivot
             {
                 // A failure here is ignored silently, with no uninstall message, and the checkbox
                 // update below still happens.
-                XL.Run(field,
+                XL.Run(macro,
                 missing, missing, missing, missing,
                 missing, missing, missing, missing,
                 missing, missing, missing, missing,

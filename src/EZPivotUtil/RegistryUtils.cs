@@ -25,14 +25,14 @@ namespace EZPivotUtil
         /// </summary>
         public static string ReadRegKey(string name)
         {
-            return ReadRegKy("", name);
+            return ReadRegKey("", name);
         }
 
         /// <summary>
         /// The value of that name under SOFTWARE\app, where "" means EZPivot; for example
-        /// ReadRegKy("EZFormat", "Installfolder") is "" unless the EZFormat add-in is installed.
+        /// ReadRegKey("EZFormat", "Installfolder") is "" unless the EZFormat add-in is installed.
         /// </summary>
-        public static string ReadRegKy(string app, string name)
+        public static string ReadRegKey(string app, string name)
         {
             if (app == "")
             {
