@@ -113,8 +113,7 @@ namespace EZPivot
             XL.ScreenUpdating = true;
             // The workbook path is the StartUpExcel registry value, a backslash, XLA and the .xla
             // extension; for example, a folder D and XLA EZPivot1 give D\EZPivot1.xla.
-            string path = RegistryUtils.ReadRegKey("", "StartUpExcel");
-            string path1 = path +  "\\" + XLA + ".xla";
+            string path = RegistryUtils.ReadRegKey("", "StartUpExcel") +  "\\" + XLA + ".xla";
             if (XLstatus == 0)
             {
                 try
@@ -123,7 +122,7 @@ namespace EZPivot
                     // Excel uses its defaults; C# on this framework cannot leave out COM optional
                     // arguments.
                     XL.Workbooks.Open(
-                            path1,
+                            path,
                             missing, missing, missing, missing, missing,
                             missing, missing, missing, missing, missing,
                             missing, missing, missing, missing);
@@ -183,8 +182,7 @@ namespace EZPivot
             // Probes the add-in workbook with TestPIVOTXLA. When neither the macro nor opening
             // EZPivot1.xla succeeds, Load returns before ApplyGlobalEventHandlers, so the ribbon
             // does not follow sheet changes for the rest of the session.
-            int valid = ConnectXLA("TestPIVOTXLA", "EZPivot1" );
-            if (valid == 0)
+            if (ConnectXLA("TestPIVOTXLA", "EZPivot1" ) == 0)
             {
                 return;
             }
@@ -218,9 +216,7 @@ namespace EZPivot
         public void setMenu()
         {
             Excel.Application XL = Globals.ThisAddIn.Application;
-            Excel.Worksheet wsCopy = XL.ActiveSheet as Excel.Worksheet;
-            int istat = ExcelHelper.getsheetPivotCount();
-            if (istat == 0)
+            if (ExcelHelper.getsheetPivotCount() == 0)
             {
                 return;
             }
@@ -353,7 +349,6 @@ namespace EZPivot
         {
          Excel.Application XL = Globals.ThisAddIn.Application;
          Excel.Worksheet wsCopy = XL.ActiveSheet as Excel.Worksheet ;
-         Excel.Chart ActiveChart = XL.ActiveChart;
          bool enabled = true;
          bool enabled1 = false;
          bool myChart = false;
@@ -361,7 +356,7 @@ namespace EZPivot
          // chart's name.
          if (ExcelHelper.isSheetChart() == true)
          {
-             myChart = ExcelHelper.FindPivotTable(ActiveChart.Name);
+             myChart = ExcelHelper.FindPivotTable(XL.ActiveChart.Name);
          }
 
         // A sheet with a pivot table, or a chart sheet, blocks creating a new pivot. With no
@@ -370,8 +365,7 @@ namespace EZPivot
         if  (ExcelHelper.getsheetPivotCount() > 0 || ExcelHelper.isSheetChart() == true)
         {
             enabled = false;
-            String aws = ExcelHelper.getVarSheet("","IPivot");
-            if (aws == "")
+            if (ExcelHelper.getVarSheet("","IPivot") == "")
             {
                 enabled1 = true;
             }
@@ -475,7 +469,6 @@ namespace EZPivot
             Excel.Application XL = Globals.ThisAddIn.Application;
             bool myChart = false;
             string sheet = "";
-            bool Chart = ExcelHelper.isSheetChart();
             try
             {
                 // On a chart sheet the as cast gives null and reading Name throws. The catch
@@ -843,7 +836,6 @@ namespace EZPivot
         {
             Excel.Application XL = Globals.ThisAddIn.Application;
             Object  missing = System.Type.Missing; 
-            Excel.Worksheet wsCopy = XL.ActiveSheet as Excel.Worksheet ;
             if ( DisplayAddIn.Checked == true )
             {
                    RegistryUtils.WriteRegKey("NoCommandBars", "0");
@@ -887,8 +879,7 @@ namespace EZPivot
             Object missing = System.Type.Missing; 
             Excel.Worksheet ws1 = XL.ActiveSheet as Excel.Worksheet ;
 
-            int i = ExcelHelper.getsheetPivotCount();
-            if (i != 0)
+            if (ExcelHelper.getsheetPivotCount() != 0)
             {
                 return;
             }
@@ -950,8 +941,7 @@ namespace EZPivot
             }
             // Resyncs the ShortNames box from IsShortName after the macros, ticking or unticking
             // it, so it matches the stored value whatever the macros did.
-            string val = RegistryUtils.ReadRegKey("IsShortName");
-            if (val == "1")
+            if (RegistryUtils.ReadRegKey("IsShortName") == "1")
             {
                 ShortNames.Checked = true;
             }
@@ -1320,7 +1310,6 @@ namespace EZPivot
         {
             Excel.Application XL = Globals.ThisAddIn.Application;
             Object missing = System.Type.Missing; 
-            Excel.Worksheet wsCopy = XL.ActiveSheet as Excel.Worksheet;
             if (ShortNames.Checked == true)
             {
                 RegistryUtils.WriteRegKey("IsShortName", "1");
@@ -1357,7 +1346,6 @@ namespace EZPivot
         {
             Excel.Application XL = Globals.ThisAddIn.Application;
              Object missing = System.Type.Missing; 
-            Excel.Worksheet wsCopy = XL.ActiveSheet as Excel.Worksheet;
             try
             {
                 XL.Run("XPivotChartMake",
@@ -1616,7 +1604,6 @@ namespace EZPivot
         {
             Excel.Application XL = Globals.ThisAddIn.Application;
             Object missing = System.Type.Missing; 
-            Excel.Worksheet wsCopy = XL.ActiveSheet as Excel.Worksheet;
             try
             {
                 XL.Run("ShowFieldList",
@@ -1642,12 +1629,7 @@ namespace EZPivot
         /// </summary>
         private void AutoformatDrill_Click(object sender, RibbonControlEventArgs e)
         {
-            Excel.Application XL = Globals.ThisAddIn.Application;
-            Object missing = System.Type.Missing; 
-            Excel.Worksheet wsCopy = XL.ActiveSheet as Excel.Worksheet;
-            bool val1 = AutoformatDrill.Checked;
-
-            if (val1 == true)
+            if (AutoformatDrill.Checked == true)
             {
                 RegistryUtils.WriteRegKey("DrillFormat", "1");
             }
@@ -1666,7 +1648,6 @@ namespace EZPivot
         {
             Excel.Application XL = Globals.ThisAddIn.Application;
               Object missing = System.Type.Missing; 
-            Excel.Worksheet wsCopy = XL.ActiveSheet as Excel.Worksheet;
             try
             {
                 XL.Run("EditPivotSort",
@@ -1694,7 +1675,6 @@ namespace EZPivot
         {
             Excel.Application XL = Globals.ThisAddIn.Application;
             Object missing = System.Type.Missing;
-            Excel.Worksheet wsCopy = XL.ActiveSheet as Excel.Worksheet;
             try
             {
                 XL.Run("CompanyUser",
@@ -1721,7 +1701,6 @@ namespace EZPivot
         {
             Excel.Application XL = Globals.ThisAddIn.Application;
             Object missing = System.Type.Missing; 
-            Excel.Worksheet wsCopy = XL.ActiveSheet as Excel.Worksheet;
   
             try
             {
@@ -1752,7 +1731,6 @@ namespace EZPivot
         {
             Excel.Application XL = Globals.ThisAddIn.Application;
              Object missing = System.Type.Missing;
-            Excel.Worksheet wsCopy = XL.ActiveSheet as Excel.Worksheet ;
    
             string macro = "PivotSetValue";
 
@@ -1873,7 +1851,6 @@ namespace EZPivot
         {
             Excel.Application XL = Globals.ThisAddIn.Application;
             Object missing = System.Type.Missing;
-            Excel.Worksheet wsCopy = XL.ActiveSheet as Excel.Worksheet;
             try
             {
                 XL.Run("DataAutofit",
@@ -1903,7 +1880,6 @@ namespace EZPivot
         {
           Excel.Application XL = Globals.ThisAddIn.Application;
           Object missing = System.Type.Missing;
-          Excel.Worksheet wsCopy = XL.ActiveSheet as Excel.Worksheet;
           if (ExcelHelper.getVarSheet("", "PivotRowBand") == "0")
           {
               RegistryUtils.WriteRegKey("PivotRowBand", "1");
@@ -1957,7 +1933,6 @@ namespace EZPivot
         {
            Excel.Application XL = Globals.ThisAddIn.Application;
           Object missing = System.Type.Missing; 
-          Excel.Worksheet wsCopy = XL.ActiveSheet as Excel.Worksheet;
             try
             {
                 XL.Run("ActivateRegisterEZPivot",
