@@ -7,7 +7,7 @@ using Xunit;
 
 namespace EZPivot.Tests
 {
-    /// <summary>Jobs 4 to 6, 9 to 12, 14 and 15: the commands, their refresh and the failure path.</summary>
+    /// <summary>The commands, their refresh and the failure path.</summary>
     public class CommandTests
     {
         /// <summary>

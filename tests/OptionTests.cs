@@ -6,7 +6,7 @@ using Xunit;
 
 namespace EZPivot.Tests
 {
-    /// <summary>Jobs 7, 8, 11, 12 and 13: options stored in the registry and on the sheet, and the Walk menu.</summary>
+    /// <summary>Options stored in the registry and on the sheet, and the Walk menu.</summary>
     public class OptionTests
     {
         [Fact]

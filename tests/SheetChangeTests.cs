@@ -5,7 +5,7 @@ using Xunit;
 
 namespace EZPivot.Tests
 {
-    /// <summary>Job 3: activating a workbook or a sheet turns the controls to match it.</summary>
+    /// <summary>Activating a workbook or a sheet turns the controls to match it.</summary>
     public class SheetChangeTests
     {
         static void AssertGroupsEnabled(EZPIvotRibbon1 ribbon, bool enabled)

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace EZPivot.Tests
 {
-    /// <summary>Jobs 1 and 2: the host loads the add-in, which builds the ribbon, and Load.</summary>
+    /// <summary>The host loads the add-in, which builds the ribbon, and Load.</summary>
     public class StartTests
     {
         [Fact]
